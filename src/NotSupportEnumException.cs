@@ -1,5 +1,3 @@
-using System;
-
 namespace Ixvotor.Core.Globalization
 {
     /// <summary>
@@ -12,7 +10,7 @@ namespace Ixvotor.Core.Globalization
         /// Passes the enum type name and value as format arguments {0} and {1} for message
         /// "_00095".
         /// </summary>
-        public NotSupportEnumException(Module module, T value): base(Level.Error, module, "_00095", (Exception)null, typeof(T).Name, value)
+        public NotSupportEnumException(Module module, T value): base(Level.Error, module, "_00095", null, typeof(T).Name, value)
         {
         }
     }
