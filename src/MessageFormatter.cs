@@ -48,9 +48,7 @@ namespace Ixvotor.Core.Globalization
 
                 // The level description is joined straight to the ID with no separator, e.g.
                 // "[E00095 - Module] text" when the description is "E".
-                result = $"[{level.GetDescription()}{localMsgID} - {module}] {result}";
-
-                return result;
+                return $"[{level.GetDescription()}{localMsgID} - {module}] {result}";
             }
             catch (Exception ex)
             {
@@ -75,9 +73,7 @@ namespace Ixvotor.Core.Globalization
                 StringBuilder sb = new StringBuilder();
                 // This overload catches its own errors, so formatting failures come back as text
                 // rather than reaching the catch below.
-                string template = Format(level, module, msgID, parameters);
-                
-                sb.Append(template);
+                sb.Append(Format(level, module, msgID, parameters));
                 
                 if(exception != null)
                 {
