@@ -64,7 +64,7 @@ namespace Ixvotor.Core.Globalization
         /// <param name="level">Message level.</param>
         /// <param name="module">The module which triggers this message.</param>
         /// <param name="msgID">Message ID through <see cref="Resource"/>.</param>
-        /// <param name="exception">The exveption object need to format.</param>
+        /// <param name="exception">The exception object need to format.</param>
         /// <param name="parameters">Array of parameters needed to compose after message ID content.</param>
         public static string Format(Level level, Module module, string msgID, Exception exception, params Object[] parameters)
         {
