@@ -2,12 +2,12 @@ using System.ComponentModel;
 
 namespace Ixvotor.Core.Globalization
 {
+    /// <summary>
+    /// Each severity's one-letter code is kept in its Description attribute.
+    /// </summary>
     [Description]
     public enum Level
     {
-        /// <summary>
-        /// Each severity's one-letter code is kept in its Description attribute.
-        /// </summary>
         [Description("I")]
         Info,
 
